@@ -4,9 +4,20 @@ namespace SpaceShooterServer.Game
 {
     public class Bomb : GameObject
     {
+        private const double MaxRadius = 100;
+
         private readonly HashSet<GameObject> hits = new HashSet<GameObject>(ReferenceEqualityComparer.Instance);
 
         public Ship Owner { get; set; }
+
+        public override void Update()
+        {
+            Radius += 5;
+            if (Radius >= MaxRadius)
+            {
+                Alive = false;
+            }
+        }
 
         public override bool CheckCollision(GameObject other)
         {

@@ -27,5 +27,10 @@ namespace SpaceShooterServer.Game
         {
             return false;
         }
+
+        public override string ToString()
+        {
+            return $"{GetType().Name} {X:0},{Y:0}";
+        }
     }
 }

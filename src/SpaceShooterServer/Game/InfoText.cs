@@ -1,5 +1,3 @@
-using SpaceShooterServer.Structures;
-
 namespace SpaceShooterServer.Game
 {
     public class InfoText : GameObject
@@ -13,6 +11,20 @@ namespace SpaceShooterServer.Game
             InfoText info = new InfoText { X = at.X, Y = at.Y, Text = text, Ticks = ticks, Color = ship.Color.Primary };
             at.Game?.Add(info);
             return info;
+        }
+
+        public override void Update()
+        {
+            Y--;
+            if (--Ticks <= 0)
+            {
+                Alive = false;
+            }
+        }
+
+        public override string ToString()
+        {
+            return $"{base.ToString()} {Text} {Color}";
         }
     }
 }

@@ -21,6 +21,28 @@ namespace SpaceShooterServer.Game
             return new Point { X = Width / 2.0, Y = Height / 2.0 };
         }
 
+        /// <summary>
+        /// One tick: every object moves, the pairs that touch collide, the dead and those off the field go.
+        /// </summary>
+        public void Update()
+        {
+            foreach (GameObject obj in Objects.ToArray())
+            {
+                obj.Update();
+            }
+            foreach (GameObject a in Objects.ToArray())
+            {
+                foreach (GameObject b in Objects.ToArray())
+                {
+                    if (a != b && a.Alive && b.Alive && a.CheckCollision(b))
+                    {
+                        PerformCollision(a, b);
+                    }
+                }
+            }
+            Objects.RemoveAll(obj => !obj.Alive || obj.X < 0 || obj.Y < 0 || obj.X > Width || obj.Y > Height);
+        }
+
         public void Add(GameObject obj)
         {
             obj.Game = this;
