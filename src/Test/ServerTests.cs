@@ -11,9 +11,6 @@ namespace Test
     [TestClass]
     public class ServerTests
     {
-        /// <summary>
-        /// Main prints one line a tick, with the player's ship moved from the centre by its key.
-        /// </summary>
         [TestMethod]
         public void MainMovesShipByKey()
         {
@@ -29,10 +26,6 @@ namespace Test
             Assert.Contains("Ship 520,384", lines[1]);
         }
 
-        /// <summary>
-        /// A ship shoots the asteroid in its path: points, an InfoText in its colour and an Ammopack
-        /// appear; then the ship takes the pack's ammo.
-        /// </summary>
         [TestMethod]
         public void ShotDestroysAsteroidAndShipTakesAmmopack()
         {

@@ -21,18 +21,13 @@ namespace SpaceShooterServer.Game
             return new Point { X = Width / 2.0, Y = Height / 2.0 };
         }
 
-        /// <summary>
-        /// One tick: every object moves, the pairs that touch collide, the dead and those off the field go.
-        /// </summary>
         public void Update()
         {
-            foreach (GameObject obj in Objects.ToArray())
+            Objects.ToList().ForEach(obj => obj.Update());
+            GameObject[] objects = Objects.ToArray();
+            foreach (GameObject a in objects)
             {
-                obj.Update();
-            }
-            foreach (GameObject a in Objects.ToArray())
-            {
-                foreach (GameObject b in Objects.ToArray())
+                foreach (GameObject b in objects)
                 {
                     if (a != b && a.Alive && b.Alive && a.CheckCollision(b))
                     {
@@ -50,7 +45,7 @@ namespace SpaceShooterServer.Game
         }
 
         /// <summary>
-        /// Runs the OnCollision of a's class that fits b's runtime type; true when they interacted.
+        /// Runs the OnCollision of a's class that fits b's type; true when they interacted.
         /// </summary>
         public bool PerformCollision(GameObject a, GameObject b)
         {
